@@ -1,0 +1,15 @@
+namespace Plugin.Extension
+{
+    public static class Consts
+    {
+        public const int PluginLicenseModuleId = 21016318;
+        public const string IikoUserPin = "PLACEHOLDER_PIN";
+        public const string SentryDsn = "https://PLACEHOLDER_KEY@sentry.braleria.example/49";
+        public const string ElkUrl = "https://crm4rest.elk.braleria.example";
+        public const string ReleaseVersion = "0.5.76";
+        public const string ReleaseType = "dev";
+        public const string ProjectName = "iiko-ixtano";
+        public const string SourceName = "plugin";
+        public const string PluginName = "IxtanoPlugin";
+    }
+}
