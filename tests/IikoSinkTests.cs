@@ -29,9 +29,9 @@ namespace Plugin.Extension.Tests
                 logger.Verbose("v");
                 logger.Debug("d");
                 logger.Warning("w");
-                logger.Fatal("f");
+                logger.Fatal(new Exception("x"), "f");
             }
-            Assert.Equal(new[] { "Error 1,5 boom", "Error e", "Info i", "Warn v", "Warn d", "Warn w", "Warn f" }, _calls);
+            Assert.Equal(new[] { "Error 1,5 boom", "Error e", "Info i", "Info v", "Info d", "Warn w", "Error f x" }, _calls);
         }
     }
 }
